@@ -337,6 +337,7 @@ namespace Tourreau.Gilles.FaxDotNet.Demo
             // 
             this.jobs.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.jobs.AllowUserToAddRows = false;
             this.jobs.AutoGenerateColumns = false;
             this.jobs.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.jobs.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
