@@ -9,8 +9,8 @@ using Xunit;
 namespace Tourreau.Gilles.FaxDotNet.Tests
 {
     /// <summary>
-    /// Runs the demo's Main on a thread of its own, as the exe does, for all the tests of the
-    /// collection: under Mono a second main window loop in the same process would not end.
+    /// Runs the demo's Main on a thread of its own, as the exe does, once for all the tests of the
+    /// collection; closing the panel must end it.
     /// </summary>
     public sealed class RunningPanel : IDisposable
     {
