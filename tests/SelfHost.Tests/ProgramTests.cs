@@ -33,11 +33,22 @@ namespace SelfHost.Tests
             {
                 key.DeleteValue("AlbenorScanner", false);
             }
-            this.main = new Thread(() => Program.EntryPoint.Invoke(null, new object[] { new string[0] }));
+            // Main's thread takes up Windows Forms first, as the exe's does, so that Application.Exit
+            // reaches its loop; and as Mono's text drawing may not run on two threads at once, the
+            // tests start once the tray context's message loop has come to rest.
+            ManualResetEventSlim idle = new ManualResetEventSlim();
+            EventHandler onIdle = (sender, e) => { if (Thread.CurrentThread == this.main) idle.Set(); };
+            this.main = new Thread(() =>
+            {
+                Application.Idle += onIdle;
+                Program.EntryPoint.Invoke(null, new object[] { new string[0] });
+            });
             this.main.SetApartmentState(ApartmentState.STA);
             this.main.IsBackground = true;
             this.main.Start();
-            Assert.True(SpinWait.SpinUntil(() => Host?.State == CommunicationState.Opened, 20000), "the service host did not open");
+            Assert.True(idle.Wait(20000), "the tray context did not start");
+            Application.Idle -= onIdle;
+            Assert.Equal(CommunicationState.Opened, Host?.State);
         }
 
         public static ServiceHost Host => (ServiceHost)Program.GetType("SelfHost.Program").GetField("host").GetValue(null);

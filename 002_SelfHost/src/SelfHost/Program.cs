@@ -1,6 +1,7 @@
 using Microsoft.Win32;
 using SelfHost.Helper;
 using System;
+using System.Security;
 using System.ServiceModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -24,8 +25,15 @@ namespace SelfHost
             try
             {
                 // Registers the executable to start with Windows; the machine-wide key needs write
-                // access to HKLM, and a null key is skipped.
-                RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Run", true);
+                // access to HKLM, so it is skipped when that access is denied or the key is missing.
+                RegistryKey regkey = null;
+                try
+                {
+                    regkey = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\Microsoft\Windows\CurrentVersion\Run", true);
+                }
+                catch (SecurityException)
+                {
+                }
                 if (regkey != null)
                 {
                     regkey.SetValue("AlbenorScanner", Application.ExecutablePath);
@@ -46,15 +54,16 @@ namespace SelfHost
                 // context exits.
                 host.Open();
                 Application.Run(new Helper.AppContext());
-                // These lines run only after the tray context ends.
+                // These lines run only after the tray context ends; the console is shown again so the
+                // key that closes the host can be pressed.
+                ShowWindow(hWnd, SW_SHOW);
                 Console.WriteLine("Host is running.");
                 Console.ReadKey();
                 host.Close();
             }
             catch (Exception ex)
             {
-                // Any startup failure, including registry access denial, is shown to the user and
-                // ends the program.
+                // Any startup failure is shown to the user and ends the program.
                 MessageBox.Show(ex.Message);
             }
         }

@@ -31,9 +31,10 @@ namespace SelfHost
         {
             string result = "";
             CommonDialogClass dialogObj = new CommonDialogClass();
+            Form1 f = null;
             try
             {
-                Form1 f = new Form1();
+                f = new Form1();
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     string myString = f.getText();
@@ -59,13 +60,17 @@ namespace SelfHost
 
 
                 }
-                f.Dispose();
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex);
                 // Any failure yields an empty string, the same as a cancelled dialog.
                 return "";
+            }
+            finally
+            {
+                // The form is released whether the scan succeeded, was cancelled or failed.
+                f?.Dispose();
             }
             return result;
         }

@@ -37,15 +37,13 @@ namespace SelfHost.Helper
                 {
                     foreach (ManagementBaseObject device in collection)
                     {
-                        // ToString() runs before ?? does, so a null property throws here instead
-                        // of falling back to an empty string.
-                        string deviceId = device.GetPropertyValue("DeviceId").ToString() ?? "";
+                        string deviceId = device.GetPropertyValue("DeviceId")?.ToString() ?? "";
                         if (!deviceId.StartsWith("USB", StringComparison.OrdinalIgnoreCase))
                         {
                             continue;
                         }
-                        string name = device.GetPropertyValue("Name").ToString() ?? "";
-                        string description = device.GetPropertyValue("Description").ToString() ?? "";
+                        string name = device.GetPropertyValue("Name")?.ToString() ?? "";
+                        string description = device.GetPropertyValue("Description")?.ToString() ?? "";
 
                         // PropertyValue starts at 0 and PropertyId is left unset.
                         devices.Add(new ConnectedDevice(deviceId, name, description, 0));

@@ -57,7 +57,7 @@ namespace RallaVik.VSTO.ClauseBank
 
         /// <summary>
         /// Saves six preferences, points them at libraryUrl, runs RunMethod, then writes the saved
-        /// values back. If RunMethod throws, the old values are not restored.
+        /// values back, also when RunMethod throws.
         /// </summary>
         private static void ChangeLibraryAndRunMethod(string libraryUrl, ClauseBankDelegate RunMethod)
         {
@@ -82,14 +82,19 @@ namespace RallaVik.VSTO.ClauseBank
             // Cleared so no clause from the previous library stays selected.
             SetSetting("LastClause", String.Empty);
 
-            RunMethod();
-
-            SetSetting("LastSite", old_LastSite);
-            SetSetting("LastListURL", old_LastListUrl);
-            SetSetting("LastServer", old_LastServer);
-            SetSetting("LastCategory", old_LastCategory);
-            SetSetting("LastSelectedCategory", old_LastSeletectedCategory);
-            SetSetting("LastClause", old_LastClause);
+            try
+            {
+                RunMethod();
+            }
+            finally
+            {
+                SetSetting("LastSite", old_LastSite);
+                SetSetting("LastListURL", old_LastListUrl);
+                SetSetting("LastServer", old_LastServer);
+                SetSetting("LastCategory", old_LastCategory);
+                SetSetting("LastSelectedCategory", old_LastSeletectedCategory);
+                SetSetting("LastClause", old_LastClause);
+            }
 
             RefreshClauseBankHistory();
         }
