@@ -37,16 +37,16 @@ namespace SelfHost
                 f = new Form1();
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    string myString = f.getText();
+                    string scannedFiles = f.getText();
                     // The dialog text is expected to end with a comma; the last split element is
                     // empty and the loop skips it.
-                    filenames = myString.Split(',');
+                    filenames = scannedFiles.Split(',');
                     for (int i = 0; i < filenames.Length - 1; i++)
                     {
                         string imgbase64 = "";
                         // The image is disposed before deletion is attempted, since Image.FromFile
                         // keeps the file locked.
-                        using (Image img = Image.FromFile(filenames[i].ToString()))
+                        using (Image img = Image.FromFile(filenames[i]))
                         {
                             imgbase64 = ImageHelper.ImageToBase64(img, ImageFormat.Jpeg);
                         }
@@ -54,9 +54,9 @@ namespace SelfHost
                     }
                     // Files are deleted on a background thread so the reply is not held up by
                     // cleanup.
-                    Thread gThread = new Thread(delscan);
+                    Thread deleteThread = new Thread(DeleteScannedFiles);
 
-                    gThread.Start();
+                    deleteThread.Start();
 
 
                 }
@@ -74,7 +74,7 @@ namespace SelfHost
             }
             return result;
         }
-        public void delscan()
+        public void DeleteScannedFiles()
         {
             // Waits briefly so file handles can be released before deletion.
             Thread.Sleep(600);
@@ -82,7 +82,7 @@ namespace SelfHost
             {
                 for (int i = 0; i < filenames.Length - 1; i++)
                 {
-                    string fileName = filenames[i].ToString().Trim();
+                    string fileName = filenames[i].Trim();
                     if (File.Exists(fileName))
                     {
                         // Forces finalizers to run so any leftover handle on the file is freed
