@@ -12,12 +12,12 @@ namespace SelfHost.Helper
         public string Name { get; }
         public string Description { get; }
 
-        public ConnectedDevice(string deviceId, string name, string description, int _propertyValue)
+        public ConnectedDevice(string deviceId, string name, string description, int propertyValue)
         {
             DeviceId = deviceId;
             Name = name;
             Description = description;
-            PropertyValue = _propertyValue;
+            PropertyValue = propertyValue;
         }
         public override string ToString()
         {
