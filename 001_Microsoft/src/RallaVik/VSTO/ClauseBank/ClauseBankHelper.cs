@@ -24,7 +24,7 @@ namespace RallaVik.VSTO.ClauseBank
         private delegate void ClauseBankDelegate();
 
         /// <summary>
-        /// Checks to see if Clause Bank is load
+        /// Checks to see if Clause Bank is loaded
         /// </summary>
         /// <param name="app">Word application instance</param>
         /// <returns>True if Clause Bank is loaded</returns>
@@ -67,7 +67,7 @@ namespace RallaVik.VSTO.ClauseBank
             string old_LastListUrl = GetSetting("LastListURL");
             string old_LastServer = GetSetting("LastServer");
             string old_LastCategory = GetSetting("LastCategory");
-            string old_LastSeletectedCategory = GetSetting("LastSelectedCategory");
+            string old_LastSelectedCategory = GetSetting("LastSelectedCategory");
             string old_LastClause = GetSetting("LastClause");
 
             Uri library = new Uri(libraryUrl);
@@ -92,7 +92,7 @@ namespace RallaVik.VSTO.ClauseBank
                 SetSetting("LastListURL", old_LastListUrl);
                 SetSetting("LastServer", old_LastServer);
                 SetSetting("LastCategory", old_LastCategory);
-                SetSetting("LastSelectedCategory", old_LastSeletectedCategory);
+                SetSetting("LastSelectedCategory", old_LastSelectedCategory);
                 SetSetting("LastClause", old_LastClause);
             }
 
@@ -129,9 +129,9 @@ namespace RallaVik.VSTO.ClauseBank
         {
         }
 
-        private static bool IsLoaded(this Microsoft.Office.Core.COMAddIns commAddins, string name)
+        private static bool IsLoaded(this COMAddIns comAddins, string name)
         {
-            COMAddIn addin = commAddins.Find(name);
+            COMAddIn addin = comAddins.Find(name);
 
             if (addin != null && addin.Connect)
             {
