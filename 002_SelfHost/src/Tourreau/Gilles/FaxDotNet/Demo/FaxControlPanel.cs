@@ -5,7 +5,7 @@ namespace Tourreau.Gilles.FaxDotNet.Demo
     using System.Diagnostics;
 
     /// <summary>
-    /// A little control panel for the fax servert.
+    /// A little control panel for the fax server.
     /// </summary>
     public class FaxControlPanel : Form
     {
@@ -124,7 +124,7 @@ namespace Tourreau.Gilles.FaxDotNet.Demo
         }
 
         /// <summary>
-        /// Disconnect to the local fax server.
+        /// Disconnect from the local fax server.
         /// </summary>
         public void Disconnect()
         {
@@ -132,10 +132,10 @@ namespace Tourreau.Gilles.FaxDotNet.Demo
             this.Connected(false);
 
             // Update datasources :
-            this.bindingSourceJobs.DataSource = default(object);
+            this.bindingSourceJobs.DataSource = null;
             // Both binding sources are cleared before the server is disposed, so no bound control
             // reads or writes a property of a disposed server.
-            this.bindingSourceFaxConfiguration.DataSource = default(object);
+            this.bindingSourceFaxConfiguration.DataSource = null;
 
             // Release connection :
             this.server.Dispose();
